@@ -44,9 +44,11 @@ public class VehicleSelectionScript : MonoBehaviour {
 		if(selectdetails < 1)
 		{
 			leftButton.SetActive(false);
+			rightButton.SetActive(selectdetails < vehiclesDetails.Length -1);
 		}else if(selectdetails >=vehiclesDetails.Length -1)
 		{
 			rightButton.SetActive(false);
+			leftButton.SetActive(true);
 		}else{
 			leftButton.SetActive(true);
 			rightButton.SetActive(true);} }

@@ -24,6 +24,10 @@ public class JobTests
 		Assert.Equal("Limo, Limo details, left, select, back", Program.Shown());
 		Program.Press("left");
 		Assert.Equal("Van, Van details, left, right, select, back", Program.Shown());
+		Program.LoadVehicleSelection(new[] { "Cab", "Van" });
+		Program.Press("right");
+		Assert.True(Program.Press("left"));
+		Assert.True(Program.Press("right"));
 	}
 
 	[Fact]
