@@ -28,12 +28,12 @@ public class VehicleSelectionScript : MonoBehaviour {
 
 		for(int i = 0; i < vehiclesDetails.Length; i++)
 		{
-			vehiclesDetails[i] = VehicleDetailsParent.transform.GetChild (i).transform;
+			vehiclesDetails[i] = VehicleDetailsParent.transform.GetChild (i);
 		}
 
 		for(int i = 0; i < vehiclesItself.Length; i++)
 		{
-			vehiclesItself[i] = VehicleParent.transform.GetChild (i).transform;
+			vehiclesItself[i] = VehicleParent.transform.GetChild (i);
 		}
 	}
 	
@@ -62,7 +62,7 @@ public class VehicleSelectionScript : MonoBehaviour {
 		
 		for(int i = 0; i < vehiclesDetails.Length; i++)
 		{
-			vehiclesDetails[i] = VehicleDetailsParent.transform.GetChild (i).transform;
+			vehiclesDetails[i] = VehicleDetailsParent.transform.GetChild (i);
 			vehiclesDetails[i].gameObject.SetActive(false);
 		}
 		
@@ -73,7 +73,7 @@ public class VehicleSelectionScript : MonoBehaviour {
 		
 		for(int i = 0; i < vehiclesItself.Length; i++)
 		{
-			vehiclesItself[i] = VehicleParent.transform.GetChild (i).transform;
+			vehiclesItself[i] = VehicleParent.transform.GetChild (i);
 			vehiclesItself[i].gameObject.SetActive(false);
 		}
 		
@@ -91,7 +91,7 @@ public class VehicleSelectionScript : MonoBehaviour {
 		
 		for(int i = 0; i < vehiclesDetails.Length; i++)
 		{
-			vehiclesDetails[i] = VehicleDetailsParent.transform.GetChild (i).transform;
+			vehiclesDetails[i] = VehicleDetailsParent.transform.GetChild (i);
 			vehiclesDetails[i].gameObject.SetActive(false);
 		}
 		
@@ -102,7 +102,7 @@ public class VehicleSelectionScript : MonoBehaviour {
 		
 		for(int i = 0; i < vehiclesItself.Length; i++)
 		{
-			vehiclesItself[i] = VehicleParent.transform.GetChild (i).transform;
+			vehiclesItself[i] = VehicleParent.transform.GetChild (i);
 			vehiclesItself[i].gameObject.SetActive(false);
 		}
 		

@@ -11,7 +11,6 @@ namespace UnityEngine
 	public class Component
 	{
 		public GameObject gameObject;
-		public Transform transform => gameObject.transform;
 	}
 
 	public class Transform : Component
