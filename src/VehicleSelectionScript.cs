@@ -10,7 +10,7 @@ public class VehicleSelectionScript : MonoBehaviour {
 	public GameObject VehicleParent;
 
 
-	int selectdetails = 0;
+	int selectedVehicle = 0;
 
 	public GameObject leftButton;
 	public GameObject rightButton;
@@ -41,11 +41,11 @@ public class VehicleSelectionScript : MonoBehaviour {
 	void Update () {
 
 
-		if(selectdetails < 1)
+		if(selectedVehicle < 1)
 		{
 			leftButton.SetActive(false);
-			rightButton.SetActive(selectdetails < vehiclesDetails.Length -1);
-		}else if(selectdetails >=vehiclesDetails.Length -1)
+			rightButton.SetActive(selectedVehicle < vehiclesDetails.Length -1);
+		}else if(selectedVehicle >=vehiclesDetails.Length -1)
 		{
 			rightButton.SetActive(false);
 			leftButton.SetActive(true);
@@ -58,7 +58,7 @@ public class VehicleSelectionScript : MonoBehaviour {
 	{
 
 
-		selectdetails++;
+		selectedVehicle++;
 		
 		for(int i = 0; i < vehiclesDetails.Length; i++)
 		{
@@ -66,7 +66,7 @@ public class VehicleSelectionScript : MonoBehaviour {
 			vehiclesDetails[i].gameObject.SetActive(false);
 		}
 		
-		vehiclesDetails[selectdetails].gameObject.SetActive(true);
+		vehiclesDetails[selectedVehicle].gameObject.SetActive(true);
 		
 		
 		
@@ -77,7 +77,7 @@ public class VehicleSelectionScript : MonoBehaviour {
 			vehiclesItself[i].gameObject.SetActive(false);
 		}
 		
-		vehiclesItself[selectdetails].gameObject.SetActive(true);
+		vehiclesItself[selectedVehicle].gameObject.SetActive(true);
 
 	}
 
@@ -87,7 +87,7 @@ public class VehicleSelectionScript : MonoBehaviour {
 
 
 
-		selectdetails--;
+		selectedVehicle--;
 		
 		for(int i = 0; i < vehiclesDetails.Length; i++)
 		{
@@ -95,7 +95,7 @@ public class VehicleSelectionScript : MonoBehaviour {
 			vehiclesDetails[i].gameObject.SetActive(false);
 		}
 		
-		vehiclesDetails[selectdetails].gameObject.SetActive(true);
+		vehiclesDetails[selectedVehicle].gameObject.SetActive(true);
 		
 		
 		
@@ -106,14 +106,14 @@ public class VehicleSelectionScript : MonoBehaviour {
 			vehiclesItself[i].gameObject.SetActive(false);
 		}
 		
-		vehiclesItself[selectdetails].gameObject.SetActive(true);
+		vehiclesItself[selectedVehicle].gameObject.SetActive(true);
 
 
 	}
 
 	public void OnSelectButtonPressed()
 	{
-		PlayerPrefs.SetInt("Taxi",selectdetails);
+		PlayerPrefs.SetInt("Taxi",selectedVehicle);
 
 		Application.LoadLevel ("LevelSelection");
 
